@@ -90,7 +90,7 @@ namespace Veltalix
         {
             get
             {
-                return mydbl.ToString("X");
+                return ((long)mydbl).ToString("X");
             }
         }
         #endregion

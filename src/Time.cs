@@ -5,11 +5,11 @@ namespace Veltalix
     /// </summary>
     public class Time
     {
-        private System.DateTime mystr;
+        private System.DateTime mytime;
 
         public Time(System.DateTime dt)
         {
-            mystr = dt;
+            mytime = dt;
         }
 
         #region 隐式转换
@@ -42,7 +42,7 @@ namespace Veltalix
         public static implicit operator System.DateTime(Time val)
         {
             // A null Time reference throws NullReferenceException here.
-            return val.mystr;
+            return val.mytime;
         }
         #endregion
 
@@ -91,7 +91,7 @@ namespace Veltalix
             {
                 // HH is 24-hour, so 2 PM prints as 14. ':' is the culture's time separator, while
                 // '-' is literal.
-                return mystr.ToString("yyyy-MM-dd HH:mm:ss");
+                return mytime.ToString("yyyy-MM-dd HH:mm:ss");
             }
         }
 
@@ -103,7 +103,7 @@ namespace Veltalix
         {
             get
             {
-                return mystr.ToString("yyyy-MM-dd");
+                return mytime.ToString("yyyy-MM-dd");
             }
         }
 
@@ -115,7 +115,7 @@ namespace Veltalix
         {
             get
             {
-                return mystr.ToString("HH:mm:ss");
+                return mytime.ToString("HH:mm:ss");
             }
         }
         #endregion

@@ -5,11 +5,11 @@ namespace Veltalix
     /// </summary>
     public class Long
     {
-        private long glong = 0;
+        private long mylong = 0;
 
         public Long(long i)
         {
-            glong = i;
+            mylong = i;
         }
 
         #region 隐式转换
@@ -43,7 +43,7 @@ namespace Veltalix
         public static implicit operator long(Long val)
         {
             // A null Long reference throws NullReferenceException here.
-            return val.glong;
+            return val.mylong;
         }
         #endregion
 
@@ -81,7 +81,7 @@ namespace Veltalix
             get
             {
                 // Uppercase with no leading zeros, so 255 gives "FF" and -1 gives sixteen F's.
-                return glong.ToString("X");
+                return mylong.ToString("X");
             }
         }
 

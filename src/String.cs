@@ -112,12 +112,11 @@ namespace Veltalix
         {
             get
             {
-                System.Text.Encoding utf8 = System.Text.Encoding.UTF8;
                 // UTF-8 bytes make non-ASCII text hash the same as other UTF-8 MD5
                 // implementations.
-                byte[] foo = utf8.GetBytes(mystr);
+                byte[] bytes = System.Text.Encoding.UTF8.GetBytes(mystr);
                 System.Security.Cryptography.MD5CryptoServiceProvider md5 = new System.Security.Cryptography.MD5CryptoServiceProvider();
-                byte[] result = md5.ComputeHash(foo);
+                byte[] result = md5.ComputeHash(bytes);
                 string returnVal = "";
                 for (int i = 0; i < result.Length; i++)
                 {
